@@ -1,0 +1,24 @@
+using LitJson;
+using UnityEngine;
+using System.IO.Compression;
+using Scoreloop.CoreSocial.SocialProvider;
+
+public class BallManager : MonoBehaviour
+{
+    public Texture[] ballTextures;
+
+
+    private GameManager gameManager;
+    GameObject AIBall;
+    GameObject playerBall;
+
+
+
+    private void Start()
+    {
+    }
+    private void Update()
+    {
+
+    }
+}

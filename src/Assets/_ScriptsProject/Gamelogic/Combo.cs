@@ -1,0 +1,12 @@
+using LitJson;
+using UnityEngine;
+using System;
+using System.IO.Compression;
+
+[System.Serializable]
+public class Combo
+{
+	public int requiredTaps;
+	public PackedSprite comboImage;
+	public bool gainedCombo = false;
+}
