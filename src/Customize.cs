@@ -55,7 +55,7 @@ public class Customize: MonoBehaviour {
 	
   	private void TouchTap (TouchInformation TI) 
   	{
-    	CheckHit (TI, GC.Cam);
+    	CheckHit (TI, GC.GuiCamera);
   	}
 	
   	private void TouchHeld (TouchInformation TI) 
@@ -64,7 +64,7 @@ public class Customize: MonoBehaviour {
 	    delta = TI.position - TI.origPos;
 	    diff = TI.position - TI.prevPos;
 	    
-	    int index = GC.TGhost.GC.RayCastSpecific(TI.position.x, TI.position.y, GC.Cam);
+	    int index = GC.TGhost.GC.RayCastSpecific(TI.position.x, TI.position.y, GC.GuiCamera);
 	    if (index == 1 || index == 2) 
 	    {
 	      //toggle 3d characters
@@ -125,7 +125,7 @@ public class Customize: MonoBehaviour {
 	
   	private void TouchRelease (TouchInformation TI) 
   	{
-	    int index = GC.TGhost.GC.RayCastSpecific(TI.position.x, TI.position.y, GC.Cam);
+	    int index = GC.TGhost.GC.RayCastSpecific(TI.position.x, TI.position.y, GC.GuiCamera);
 	    if (index == 1 || index == 2) 
 	    {
 	      	//Do Nothing

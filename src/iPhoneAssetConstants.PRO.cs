@@ -2,6 +2,7 @@ using UnityEngine;
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 
 internal static class MessengerInternal	{
 
@@ -284,8 +285,77 @@ public class GuiController : MonoBehaviour
 	private GUIOBJECT[] GuiObjects;
 	private int CurrentHeight;
 	
+	private static GuiController _instance = null;
+	private SaveGame saveGame;
+	
+	public TouchGhost TGhost;
+	public PseudoFab PseudoFab;
+	public _GlobalData GlobalData = new _GlobalData();
+	
+	public class _GlobalData
+	{
+		public _TouchEvents TouchEvents = new _TouchEvents();
+	}
+	
+	public class _TouchEvents
+	{
+		public event Callback<TouchInformation> OnTap;
+		public event Callback<TouchInformation> OnHeld;
+		public event Callback<TouchInformation> OnRelease;
+		
+		public void Tap(TouchInformation TI)
+		{
+			if (OnTap != null)
+				OnTap(TI);
+		}
+		
+		public void Held(TouchInformation TI)
+		{
+			if (OnHeld != null)
+				OnHeld(TI);
+		}
+		
+		public void Release(TouchInformation TI)
+		{
+			if (OnRelease != null)
+				OnRelease(TI);
+		}
+	}
+	
 	void Awake()
 	{
+		_instance = this;
+		Translation.Init();
+	}
+	
+	public static GuiController GetInstance()
+	{
+		return _instance;
+	}
+	
+	public SaveGame GetSaveGame()
+	{
+		if (saveGame == null)
+			saveGame = new SaveGame();
+		return saveGame;
+	}
+	
+	public void ResetSaveGame()
+	{
+		GetSaveGame().Reset();
+	}
+	
+	//Number that ends the name of the first FRONTEND object under the point, -1 for none
+	public int RayCastSpecific(float x, float y, Camera cam)
+	{
+		Ray ray = cam.ScreenPointToRay(new Vector3(x, y, 0));
+		foreach (RaycastHit RH in Physics.RaycastAll(ray.origin, ray.direction, float.MaxValue, (int)GuiUtils.GuiUtilityLayer.FRONTEND))
+		{
+			Match m = Regex.Match(RH.transform.name, "[0-9]+$");
+			if (m.Success)
+				return int.Parse(m.Value);
+		}
+		return -1;
 	}
 	
 	void Start()
@@ -589,9 +659,19 @@ public class TouchInformation
 	public int TouchNumber;
 	public bool used; //If used, it should no longer be passed on
 	
+	public enum _types{Tap, Held, Release}
+	
+	public _types type;
+	public Vector2 position;
+	public Vector2 origPos;
+	public Vector2 prevPos;
+	
 	public TouchInformation(int number, int x, int y)
 	{
-
+		TouchNumber = number;
+		position = new Vector2(x, y);
+		origPos = position;
+		prevPos = position;
 	}
 	
 	
@@ -612,6 +692,8 @@ public class InputController : MonoBehaviour
 	private float PinchFirstAngle;
 	private float PinchAngle;
 	
+	private TouchInformation CurrentTouch;
+	
 	void Awake()
 	{
 	}
@@ -623,14 +705,33 @@ public class InputController : MonoBehaviour
 	
 	void Update()
 	{
+		if (UseIphoneInput)
+			CheckTouch();
+		else
+			CheckMouse();
 	}
 	
 	void CheckTouch()
 	{
+		foreach (Touch T in Input.touches)
+		{
+			if (T.phase == TouchPhase.Began)
+				TouchTap(T.fingerId, T.position);
+			else if (T.phase == TouchPhase.Ended || T.phase == TouchPhase.Canceled)
+				TouchRelease(T.fingerId, T.position);
+			else
+				TouchHeld(T.fingerId, T.position);
+		}
 	}
 	
 	void CheckMouse()
 	{
+		if (Input.GetMouseButtonDown(0))
+			TouchTap(0, Input.mousePosition);
+		else if (Input.GetMouseButtonUp(0))
+			TouchRelease(0, Input.mousePosition);
+		else if (Input.GetMouseButton(0))
+			TouchHeld(0, Input.mousePosition);
 	}
 	
 	void PinchFirst(Vector3 v0, int id0, Vector3 v1, int id1)
@@ -647,6 +748,11 @@ public class InputController : MonoBehaviour
 
 	void TouchTap(int num, Vector3 pos)
 	{
+		TouchDown = true;
+		CurrentTouch = new TouchInformation(num, (int)pos.x, (int)pos.y);
+		CurrentTouch.type = TouchInformation._types.Tap;
+		GuiController.GetInstance().GlobalData.TouchEvents.Tap(CurrentTouch);
+		LeanTouch.Tap(CurrentTouch);
 	}
 	
 			
@@ -656,10 +762,24 @@ public class InputController : MonoBehaviour
 	
 	void TouchRelease(int num, Vector3 pos)
 	{
+		TouchDown = false;
+		Move(pos, TouchInformation._types.Release);
+		GuiController.GetInstance().GlobalData.TouchEvents.Release(CurrentTouch);
+		LeanTouch.TouchUp(CurrentTouch);
 	}
 
 	void TouchHeld(int num, Vector3 pos)
 	{
+		Move(pos, TouchInformation._types.Held);
+		GuiController.GetInstance().GlobalData.TouchEvents.Held(CurrentTouch);
+		LeanTouch.LongTap(CurrentTouch);
+	}
+	
+	void Move(Vector3 pos, TouchInformation._types type)
+	{
+		CurrentTouch.prevPos = CurrentTouch.position;
+		CurrentTouch.position = new Vector2((int)pos.x, (int)pos.y);
+		CurrentTouch.type = type;
 	}
 }
 
@@ -774,6 +894,13 @@ public class CustomizeAnimations : MonoBehaviour
 
 	void Start()
 	{
+	}
+	
+	//Moves the main camera to the position, turned to the target
+	public void LerpCamera(Transform pos, Transform target)
+	{
+		iTween.MoveTo(Camera.main.gameObject, iTween.Hash("position", pos.position, "time", 0.5f));
+		Camera.main.transform.LookAt(target);
 	}
 	
 	void IdleLoop()
@@ -1150,8 +1277,51 @@ public class FrontendController : MonoBehaviour
 	private SoundEffectManager soundEffectManager;
 	
 	public bool resetLanguage = false;
+	
+	private GameObject SwitchedObject;
+	
 	void Awake()
 	{
+		_instance = this;
+	}
+	
+	public static FrontendController GetFrontendController()
+	{
+		return _instance;
+	}
+	
+	public IEnumerator LoadLevel(string scene, bool additive = false)
+	{
+		foreach (GameObject g in GameObject.FindGameObjectsWithTag("Fade"))
+			g.GetComponent<FadeController>().FadeOn();
+		yield return new WaitForSeconds(0.5f);
+		if (additive)
+			Application.LoadLevelAdditive(scene);
+		else
+			Application.LoadLevel(scene);
+	}
+	
+	public IEnumerator SetLanguage(Translation.Languages lang, Scene scene)
+	{
+		PlayerPrefs.SetInt("Language", (int)lang);
+		PlayerPrefs.Save();
+		Translation.Init();
+		yield return StartCoroutine(LoadLevel(scene.sceneName, scene.sceneMode));
+	}
+	
+	public void StartTour()
+	{
+		Interface.isWorldTour = true;
+		ChangeScreen(Screens.Location);
+	}
+	
+	//Shows the object, hiding the one shown last
+	public void SwitchObject(GameObject obj, bool on)
+	{
+		if (SwitchedObject != null && SwitchedObject != obj)
+			SwitchedObject.SetActive(false);
+		obj.SetActive(on);
+		SwitchedObject = obj;
 	}
 	
 	public void SpinnerReset()
@@ -1230,6 +1400,9 @@ public class FrontendController : MonoBehaviour
 
 	void ChangeScreen(Screens _newScreen)
 	{
+		if (CurrentScreen != null)
+			Destroy(CurrentScreen);
+		CurrentScreen = Instantiate(ScreenPrefabs[(int)_newScreen]) as GameObject;
 	}
 	
 	void ScaleBackGrounds()

@@ -15,7 +15,7 @@ public class TapButton : MonoBehaviour
     ScoreManager scoreManager;
     PackedSprite tapSprite;
     public float minInterval;
-    int key; // 0 = left button, nonzero = right button
+    public int key; // 0 = left button, nonzero = right button
 
     bool hideButton;
 

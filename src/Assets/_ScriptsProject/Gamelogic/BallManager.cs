@@ -1,7 +1,6 @@
 using LitJson;
 using UnityEngine;
 using System.IO.Compression;
-using Scoreloop.CoreSocial.SocialProvider;
 
 public class BallManager : MonoBehaviour
 {

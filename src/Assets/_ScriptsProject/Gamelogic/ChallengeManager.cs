@@ -11,3 +11,6 @@ public class Challenge
 	public int extraPoints;
 	public bool completed;	
 }
+
+public class ChallengeManager : MonoBehaviour {
+}

@@ -13,7 +13,7 @@ public class CharacterManager : MonoBehaviour {
 	Character fromaggio;
 	
 	void Awake(){
-		
+		Init();
 }
 	
 	public void Init(){

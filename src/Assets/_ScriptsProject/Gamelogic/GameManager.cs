@@ -11,6 +11,10 @@ public class GameManager : MonoBehaviour
 	public bool gestureMode = false;
 	public bool tauntMode = false;
 	public ESTATE currentState;
+	public bool tutorial;
+	public bool intermission;
+	public EPLAYSTATE pState;
+	public EACTIONS lastAction;
 	
 	private BeatManager 	beatManager;
 	private ScoreManager 	scoreManager;
@@ -47,6 +51,9 @@ public class GameManager : MonoBehaviour
 	
 	void Awake(){
 		LoadCustomStuff();
+		guiScript = GameObject.Find("GUIObject").GetComponent<GUIScript>();
+		scoreManager = GameObject.Find("scoreManager").GetComponent<ScoreManager>();
+		beatManager = GameObject.Find("beatManager").GetComponent<BeatManager>();
 		
 		WalkthroughTypes.Add(EGAMEMODES.Beat,"WalkthroughBeats");
 		WalkthroughTypes.Add(EGAMEMODES.Speaker,"WalkthroughSpeaker");
@@ -122,6 +129,10 @@ public class GameManager : MonoBehaviour
 		StopAllCoroutines();
 		Resources.UnloadUnusedAssets();
 		Application.LoadLevelAdditive(ESCENES.LoadingScreen.ToString());
+	}
+	
+	public void FireAction(EACTIONS action){
+		lastAction = action;
 	}
 	
 	public void SwitchPlayer(){

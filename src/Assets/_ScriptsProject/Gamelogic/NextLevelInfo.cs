@@ -4,16 +4,16 @@ public class NextLevelInfo : MonoBehaviour {
 	private PackedSprite background;
 	
 	//To show only mode
-	private PackedSprite gameModes;
-	private TextMesh levelName;
-	private TextMesh songTitle;
+	public PackedSprite gameModes;
+	public TextMesh levelName;
+	public TextMesh songTitle;
 	
-	private TextMesh durationL;
+	public TextMesh durationL;
 	private LevelManager levelManager;
 	
-	private TextMesh levelText;
-	private TextMesh songText;
-	private TextMesh durationText;
+	public TextMesh levelText;
+	public TextMesh songText;
+	public TextMesh durationText;
 
 	void Start () {
 		levelManager = (LevelManager) GameObject.FindWithTag("LevelManager").GetComponent("LevelManager");

@@ -92,6 +92,7 @@ public class ScoreManager : MonoBehaviour
 	private int numHypesWithoutMissing = 0;
 	
 	void Awake(){
+		hypeManager = GameObject.Find("hypeManager").GetComponent<HypeManager>();
 	}
 	
 	public void AllowBallToBeDropped(bool val){
@@ -151,6 +152,7 @@ public class ScoreManager : MonoBehaviour
 	}
 	
 	public void ResetHype() {
+		hypeManager.ResetHype();
 	}
 	
 	public void BalancingBall(BalanceTrick balanceTrick) {

@@ -14,6 +14,13 @@ using System;
 		
 		
 		public Song(String title, int durationInSeconds, String formattedtitle){
+			this.title = title;
+			this.durationInSeconds = durationInSeconds;
+			this.formattedtitle = formattedtitle;
+		}
+		
+		public int GetDuration(){
+			return durationInSeconds;
 		}
 		
 		public void AddBeatMap(BeatMap map)

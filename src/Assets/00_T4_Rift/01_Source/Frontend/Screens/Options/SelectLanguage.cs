@@ -46,6 +46,7 @@ public class SelectLanguage : MonoBehaviour
         GC = GuiController.GetInstance();
         FE = FrontendController.GetFrontendController();
         Finger = -1;
+        Ratio = GuiUtils.GetScale();
 
         Handle.transform.localPosition = new Vector3(Handle.transform.localPosition.x, (61 * 2 / GuiUtils.GetScale() * GameOptions.Get().WideModifier * Mathf.Clamp01((Translation.TranslationsList.Count - 1f) / 5f)), Handle.transform.localPosition.z);
         if (Translation.TranslationsList.Count <= 1)

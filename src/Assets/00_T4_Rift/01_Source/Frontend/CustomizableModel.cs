@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class CustomizableModel : MonoBehaviour
+{
+    public void ToggleModel()
+    {
+        gameObject.SetActive(!gameObject.activeSelf);
+    }
+}
