@@ -48,7 +48,7 @@ namespace Example
 			if (go == null)
 			{
 				go = Inactive(script, Root == null ? null : Root.transform);
-				Add(go, type);
+				Fill(Add(go, type));
 				scene.Add(go);
 			}
 			MonoBehaviour mb = (MonoBehaviour)go.GetComponent(script);
@@ -66,6 +66,8 @@ namespace Example
 			camera.tag = "MainCamera";
 			camera.transform.position = new Vector3(0, 0, -10);
 			Camera cam = camera.AddComponent<Camera>();
+			GameObject guiCamera = Inactive("GuiCamera", null);
+			guiCamera.transform.position = new Vector3(0, 0, -10);
 
 			GameObject fade = Inactive("Fade", null);
 			fade.tag = "Fade";
@@ -83,15 +85,15 @@ namespace Example
 			GuiController gc = Root.AddComponent<GuiController>();
 			FrontendController fe = Root.AddComponent<FrontendController>();
 			Root.AddComponent<InputController>();
-			gc.GuiCamera = cam;
-			fe.GuiCamera = cam;
+			gc.GuiCamera = guiCamera.AddComponent<Camera>();
+			fe.GuiCamera = gc.GuiCamera;
 			fe.ScreenPrefabs = Enum.GetNames(typeof(FrontendController.Screens)).Select(n => Prefab(n + "Screen")).ToArray();
 
 			// The touch-ghost: colliders named 0-7 in a row across the middle, 31 (Back) at the top.
 			GameObject ghost = Child(Root, "TouchGhost");
 			gc.TGhost = ghost.AddComponent<TouchGhost>();
 			gc.TGhost.GC = gc;
-			gc.TGhost.CustomizeMenuContainer = Enumerable.Range(0, 8).Select(i => Child(ghost, "Menu" + i)).ToArray();
+			gc.TGhost.CustomizeMenuContainer = Enumerable.Range(0, 8).Select(i => Inactive("Menu" + i, ghost.transform)).ToArray();
 			for (int i = 0; i < 8; i++)
 				Collider(ghost, i.ToString(), new Vector3(i * 100 - 350, 0, 0));
 			Collider(ghost, "31", new Vector3(0, 200, 0));
@@ -99,7 +101,7 @@ namespace Example
 			gc.PseudoFab = models.AddComponent<PseudoFab>();
 			gc.PseudoFab.customizableModels = new[] { Child(models, "Model0").AddComponent<CustomizableModel>(), Child(models, "Model1").AddComponent<CustomizableModel>() };
 
-			scene.AddRange(new[] { camera, fade, levels, toGame, Root });
+			scene.AddRange(new[] { camera, guiCamera, fade, levels, toGame, Root });
 			return scene;
 		}
 
@@ -191,9 +193,7 @@ namespace Example
 			if (OwnComponents.TryGetValue(type, out own))
 				foreach (Type t in own)
 					AddComponent(go, t);
-			Component c = AddComponent(go, type);
-			Fill(c);
-			return c;
+			return AddComponent(go, type);
 		}
 
 		static Component AddComponent(GameObject go, Type type)
@@ -233,7 +233,7 @@ namespace Example
 			if (PrefabScripts.TryGetValue(name, out script))
 			{
 				GameObject prefab = Prefab(name);
-				Add(prefab, script);
+				Fill(Add(prefab, script));
 				return prefab;
 			}
 			GameObject go = Child(owner, name);
@@ -245,7 +245,7 @@ namespace Example
 			return Add(go, type);
 		}
 
-		// Field=Value on the script when it has that field, Screen.width=… on the engine, otherwise in PlayerPrefs.
+		// Field=Value on the script when it has that field, Component.field=… on its object or the engine (Screen.width=…), otherwise in PlayerPrefs.
 		static void Set(MonoBehaviour mb, string setting)
 		{
 			string[] kv = setting.Split(new[] { '=' }, 2);
@@ -256,11 +256,12 @@ namespace Example
 				return;
 			}
 			string[] member = kv[0].Split('.');
-			Type engine = member.Length == 2 ? typeof(Screen).Assembly.GetType("UnityEngine." + member[0]) : null;
-			FieldInfo field = engine == null ? null : engine.GetField(member[1]);
+			Component owner = member.Length == 2 ? mb.GetComponent(member[0]) : null;
+			Type type = owner != null ? owner.GetType() : member.Length == 2 ? typeof(Screen).Assembly.GetType("UnityEngine." + member[0]) : null;
+			FieldInfo field = type == null ? null : type.GetField(member[1]);
 			if (field != null)
 			{
-				field.SetValue(null, Convert(kv[1], field.FieldType));
+				field.SetValue(owner, Convert(kv[1], field.FieldType));
 				return;
 			}
 			int i;
@@ -279,6 +280,11 @@ namespace Example
 				return Enum.Parse(type, value, true);
 			if (type == typeof(Color))
 				return typeof(Color).GetProperty(value).GetValue(null);
+			float[] xyz = type == typeof(Vector3) || type == typeof(Vector2) ? value.Split(',').Select(v => float.Parse(v, CultureInfo.InvariantCulture)).ToArray() : null;
+			if (type == typeof(Vector3))
+				return new Vector3(xyz[0], xyz[1], xyz[2]);
+			if (type == typeof(Vector2))
+				return new Vector2(xyz[0], xyz[1]);
 			if (type == typeof(Level))
 				return LevelManager.GetInstance().GetLevelFromName("Levels/" + value);
 			return System.Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
@@ -299,6 +305,9 @@ namespace Example
 						Input.Press(n[0], n[1]);
 						Engine.Frame();
 						Input.Release();
+						break;
+					case "wait":
+						Engine.Run(n[0]);
 						break;
 					case "drag":
 						Input.Press(n[0], n[1]);

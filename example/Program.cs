@@ -30,6 +30,8 @@ namespace Example
 			System.Console.WriteLine("played clips: " + string.Join(", ", AudioSource.played.Select(c => c.name + " " + c.length + "s")));
 			System.Console.WriteLine("frame rate: " + Application.targetFrameRate + ", time scale: " + Time.timeScale + ", Game Center view: " + iOSGameCenter.LastView);
 			System.Console.WriteLine("world tour: " + Interface.isWorldTour + ", song: " + Interface.SongTitle);
+			if (iTweenPath.paths != null)
+				System.Console.WriteLine("iTween paths: " + string.Join(", ", iTweenPath.paths.Keys));
 			ObjectiveGroup group = ControllerManager.GetControllerManager().ActiveGroup;
 			if (group != null)
 				foreach (Objective o in group.ActiveObjectives)
@@ -76,7 +78,9 @@ namespace Example
 				return "";
 			IEnumerable<string> fields = c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public)
 				.Where(f => (f.FieldType.IsPrimitive || f.FieldType.IsEnum || f.FieldType == typeof(string)) && !Equals(f.GetValue(c), f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null))
-				.Select(f => f.Name + "=" + f.GetValue(c));
+				.Select(f => f.Name + "=" + f.GetValue(c))
+				.Concat(c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public).Where(f => f.FieldType.IsArray && f.GetValue(c) != null && !typeof(UnityEngine.Object).IsAssignableFrom(f.FieldType.GetElementType()))
+				.Select(f => f.Name + "=[" + ((Array)f.GetValue(c)).Length + "]"));
 			return "<" + c.GetType().Name + (fields.Any() ? " " + string.Join(" ", fields) : "") + ">";
 		}
 	}

@@ -17,8 +17,10 @@ namespace UnityEngine
 		// Clears the scene and every saved or loaded state, as a fresh start of the player.
 		public static void Reset()
 		{
-			objects.Clear();
 			pendingDestroy.Clear();
+			pendingDestroy.AddRange(objects.Where(g => g.transform.parent == null));
+			DestroyPending();
+			objects.Clear();
 			Time.time = 0;
 			Time.timeScale = 1;
 			Screen.width = 800;
@@ -196,7 +198,7 @@ namespace UnityEngine
 		public static void Log(object message) { Write("Log", message); }
 		public static void LogWarning(object message) { Write("Warning", message); }
 		public static void LogError(object message) { Write("Error", message); }
-		public static void LogException(Exception e) { Write("Exception", e.GetType().Name + ": " + e.Message); }
+		public static void LogException(Exception e) { Write("Exception", e.GetType().Name + ": " + e.Message + " in " + e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name); }
 
 		static void Write(string kind, object message)
 		{
