@@ -127,14 +127,14 @@ namespace UnityEngine
 	public static class Input
 	{
 		static bool held, down, up, moved;
-		static readonly List<KeyCode> keysUp = new List<KeyCode>();
 
 		public static Vector3 mousePosition;
 
 		public static bool GetMouseButtonDown(int button) { return button == 0 && down; }
 		public static bool GetMouseButton(int button) { return button == 0 && (held || up); }
 		public static bool GetMouseButtonUp(int button) { return button == 0 && up; }
-		public static bool GetKeyUp(KeyCode key) { return keysUp.Contains(key); }
+		// No keyboard here.
+		public static bool GetKeyUp(KeyCode key) { return false; }
 
 		public static Touch[] touches
 		{
@@ -149,7 +149,7 @@ namespace UnityEngine
 
 		public static int touchCount { get { return touches.Length; } }
 
-		// The host presses, moves and releases the mouse (one finger), or lets a key up.
+		// The host presses, moves and releases the mouse (one finger).
 		public static void Press(float x, float y)
 		{
 			mousePosition = new Vector3(x, y, 0);
@@ -168,12 +168,9 @@ namespace UnityEngine
 			held = false;
 		}
 
-		public static void KeyUp(KeyCode key) { keysUp.Add(key); }
-
 		internal static void EndFrame()
 		{
 			down = moved = up = false;
-			keysUp.Clear();
 		}
 	}
 }

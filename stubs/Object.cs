@@ -22,7 +22,6 @@ namespace UnityEngine
 		public static bool operator !=(Object a, Object b) { return !(a == b); }
 		public override bool Equals(object o) { return o is Object && this == (Object)o; }
 		public override int GetHashCode() { return base.GetHashCode(); }
-		public override string ToString() { return name; }
 
 		public static Object Instantiate(Object original)
 		{
@@ -84,8 +83,6 @@ namespace UnityEngine
 			components.Add(transform);
 			Engine.objects.Add(this);
 		}
-
-		public GameObject() : this("New Game Object") { }
 
 		public bool activeSelf { get { return active; } }
 		public bool activeInHierarchy { get { return active && !destroyed && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
@@ -230,7 +227,6 @@ namespace UnityEngine
 		public GameObject gameObject { get; private set; }
 		public Transform transform { get { return gameObject.transform; } }
 		public Renderer renderer { get { return GetComponent<Renderer>(); } }
-		public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
 		public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
 
 		internal virtual void Attach(GameObject go)
@@ -275,9 +271,6 @@ namespace UnityEngine
 		public Component GetComponent(string type) { return gameObject.GetComponent(type); }
 		public T GetComponentInChildren<T>() where T : Object { return gameObject.GetComponentInChildren<T>(); }
 		public T[] GetComponentsInChildren<T>() where T : Object { return gameObject.GetComponentsInChildren<T>(); }
-		public void SendMessage(string methodName) { gameObject.SendMessage(methodName); }
-		public void SendMessage(string methodName, object value) { gameObject.SendMessage(methodName, value); }
-		public void SendMessage(string methodName, SendMessageOptions options) { gameObject.SendMessage(methodName, options); }
 		public void SendMessage(string methodName, object value, SendMessageOptions options) { gameObject.SendMessage(methodName, value, options); }
 	}
 
@@ -317,7 +310,7 @@ namespace UnityEngine
 
 		internal void Activate(bool on)
 		{
-			if (!gameObject.InScene || !gameObject.activeInHierarchy)
+			if (!gameObject.InScene || !gameObject.activeInHierarchy || (!on && !awake))
 				return;
 			if (on && !awake)
 			{

@@ -37,8 +37,6 @@ public class iTween : MonoBehaviour
 
 	public static Hashtable Hash(params object[] args)
 	{
-		if (args.Length % 2 != 0)
-			throw new System.ArgumentException("iTween.Hash needs key, value pairs: got an odd number of arguments.");
 		Hashtable table = new Hashtable(args.Length / 2);
 		for (int i = 0; i < args.Length; i += 2)
 			table[args[i]] = args[i + 1];
@@ -47,9 +45,6 @@ public class iTween : MonoBehaviour
 
 	public static void MoveTo(GameObject target, Hashtable args)
 	{
-		if (target == null)
-			throw new System.ArgumentNullException("target");
-
 		object value;
 		bool isLocal = false;
 		if (TryGet(args, "islocal", out value))
@@ -182,7 +177,7 @@ public class iTween : MonoBehaviour
 			case EaseType.easeOutSine:
 				return Mathf.Sin(t * Mathf.PI / 2f);
 			case EaseType.spring:
-				return (Mathf.Sin(t * Mathf.PI * (0.2f + 2.5f * t * t * t)) * (float)System.Math.Pow(1f - t, 2.2f) + t) * (1f + (1.2f * (1f - t)));
+				return (Mathf.Sin(t * Mathf.PI * (0.2f + 2.5f * t * t * t)) * Mathf.Pow(1f - t, 2.2f) + t) * (1f + (1.2f * (1f - t)));
 			default:
 				return t;
 		}
@@ -215,20 +210,13 @@ public class iTween : MonoBehaviour
 	{
 		if (value is EaseType)
 			return (EaseType)value;
-		string name = value as string;
-		EaseType result;
-		if (name != null && System.Enum.TryParse(name, true, out result) && System.Enum.IsDefined(typeof(EaseType), result))
-			return result;
-		Debug.Log("iTween stand-in: unknown easetype '" + value + "', using linear.");
-		return EaseType.linear;
+		return (EaseType)System.Enum.Parse(typeof(EaseType), (string)value, true);
 	}
 
 	// Editor-only path helpers: iTweenPath's gizmo calls these; nothing is drawn here.
 
 	public static Vector3[] PathControlPointGenerator(Vector3[] path)
 	{
-		if (path == null || path.Length == 0)
-			return new Vector3[0];
 		Vector3[] points = new Vector3[path.Length + 2];
 		System.Array.Copy(path, 0, points, 1, path.Length);
 		points[0] = path[0];
