@@ -29,6 +29,7 @@ namespace UnityEngine
 			Application.loadedLevels.Clear();
 			Application.loadedLevelName = "";
 			Input.Release();
+			Input.EndFrame();
 			AudioSource.played.Clear();
 			Debug.messages.Clear();
 		}
@@ -198,7 +199,13 @@ namespace UnityEngine
 		public static void Log(object message) { Write("Log", message); }
 		public static void LogWarning(object message) { Write("Warning", message); }
 		public static void LogError(object message) { Write("Error", message); }
-		public static void LogException(Exception e) { Write("Exception", e.GetType().Name + ": " + e.Message + " in " + e.TargetSite.DeclaringType.Name + "." + e.TargetSite.Name); }
+
+		// Names the first method of the game's where it was thrown.
+		public static void LogException(Exception e)
+		{
+			MethodBase at = new System.Diagnostics.StackTrace(e).GetFrames().Select(f => f.GetMethod()).First(m => m.DeclaringType.Assembly != typeof(object).Assembly);
+			Write("Exception", e.GetType().Name + ": " + e.Message + " in " + at.DeclaringType.Name + "." + at.Name);
+		}
 
 		static void Write(string kind, object message)
 		{
