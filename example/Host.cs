@@ -11,7 +11,7 @@ namespace Example
 {
 	public static class Host
 	{
-		public const int FrontendLayer = 8;
+		const int FrontendLayer = 8;
 
 		static readonly string[] GameScripts = { "TapButton", "GameManager", "ScoreManager", "HypeManager", "CharacterManager" };
 
@@ -34,7 +34,7 @@ namespace Example
 			{ typeof(CountUp), new[] { typeof(TextMesh) } },
 		};
 
-		public static GameObject Root;
+		static GameObject Root;
 
 		// Builds the scene the script lives in, puts the script on its object with its fields filled and starts it.
 		public static MonoBehaviour Start(string script, params string[] settings)
@@ -59,7 +59,7 @@ namespace Example
 			return mb;
 		}
 
-		public static List<GameObject> BuildFrontend()
+		static List<GameObject> BuildFrontend()
 		{
 			List<GameObject> scene = new List<GameObject>();
 			GameObject camera = Inactive("MainCamera", null);
@@ -105,7 +105,7 @@ namespace Example
 			return scene;
 		}
 
-		public static List<GameObject> BuildGame()
+		static List<GameObject> BuildGame()
 		{
 			Root = null;
 			List<GameObject> scene = new List<GameObject>();
@@ -274,7 +274,7 @@ namespace Example
 				PlayerPrefs.SetString(kv[0], kv[1]);
 		}
 
-		public static object Convert(string value, Type type)
+		static object Convert(string value, Type type)
 		{
 			if (type.IsEnum)
 				return Enum.Parse(type, value, true);

@@ -147,8 +147,6 @@ namespace UnityEngine
 			}
 		}
 
-		public static int touchCount { get { return touches.Length; } }
-
 		// The host presses, moves and releases the mouse (one finger).
 		public static void Press(float x, float y)
 		{
