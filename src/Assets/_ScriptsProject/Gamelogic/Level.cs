@@ -42,16 +42,8 @@ public class Level
 	}
 	
 	
-	public Level(int number, int stage, bool locked, bool hidden, EGAMEMODES gameMode, EDIFFICULTYLEVEL difficulty ,ESCENES scene , EPLAYER player, Song song){
-		this.number = number;
-		this.stage = stage;
-		this.locked = locked;
-		this.hidden = hidden;
-		this.gameMode = gameMode;
-		this.difficulty = difficulty;
-		this.scene = scene;
-		this.player = player;
-		this.song = song;
+	public Level(int number, int stage, bool locked, bool hidden, EGAMEMODES gameMode, EDIFFICULTYLEVEL difficulty ,ESCENES scene , EPLAYER player, Song song)
+		: this(number, stage, locked, hidden, gameMode, difficulty, scene, player, song, null){
 	}
 	
 	public void SetDescription(string description)
