@@ -48,6 +48,16 @@ public class Customize: MonoBehaviour {
 		}
 	}
 	
+	private void OnEnable()
+	{
+		if (GC != null)
+		{
+			GC.GlobalData.TouchEvents.OnTap += TouchTap;
+			GC.GlobalData.TouchEvents.OnHeld += TouchHeld;
+			GC.GlobalData.TouchEvents.OnRelease += TouchRelease;
+		}
+	}
+	
 	private void OnDisable()
 	{
 		Stop ();
@@ -87,7 +97,7 @@ public class Customize: MonoBehaviour {
 			  			SelectedIndex = 6;
 				  		ChangeCatagory(SelectedIndex);
 					}
-				} else if(SelectedIndex == 6) 
+				} else if(SelectedIndex >= 6) 
 				{
 				  	if(diff.x > 30)
 				  	{
@@ -106,7 +116,7 @@ public class Customize: MonoBehaviour {
 			  			if(SelectedIndex == 5){
 					  		SelectedIndex = 6;
 						}else{
-					  		SelectedIndex -= 1;
+					  		SelectedIndex += 1;
 					    }
 				  		ChangeCatagory(SelectedIndex);
 					}else if(diff.x < -30)
@@ -114,7 +124,7 @@ public class Customize: MonoBehaviour {
 			  			if(SelectedIndex == 6){
 					  		SelectedIndex = 0;
 						}else{
-					  		SelectedIndex += 1;
+					  		SelectedIndex -= 1;
 					    }
 				  		ChangeCatagory(SelectedIndex);
 					}

@@ -693,6 +693,8 @@ public class InputController : MonoBehaviour
 	private float PinchAngle;
 	
 	private TouchInformation CurrentTouch;
+	//The touch record of each finger, by its number
+	private Dictionary<int, TouchInformation> Touches = new Dictionary<int, TouchInformation>();
 	
 	void Awake()
 	{
@@ -749,7 +751,7 @@ public class InputController : MonoBehaviour
 	void TouchTap(int num, Vector3 pos)
 	{
 		TouchDown = true;
-		CurrentTouch = new TouchInformation(num, (int)pos.x, (int)pos.y);
+		CurrentTouch = Touches[num] = new TouchInformation(num, (int)pos.x, (int)pos.y);
 		CurrentTouch.type = TouchInformation._types.Tap;
 		GuiController.GetInstance().GlobalData.TouchEvents.Tap(CurrentTouch);
 		LeanTouch.Tap(CurrentTouch);
@@ -763,6 +765,7 @@ public class InputController : MonoBehaviour
 	void TouchRelease(int num, Vector3 pos)
 	{
 		TouchDown = false;
+		CurrentTouch = Touches[num];
 		Move(pos, TouchInformation._types.Release);
 		GuiController.GetInstance().GlobalData.TouchEvents.Release(CurrentTouch);
 		LeanTouch.TouchUp(CurrentTouch);
@@ -770,6 +773,7 @@ public class InputController : MonoBehaviour
 
 	void TouchHeld(int num, Vector3 pos)
 	{
+		CurrentTouch = Touches[num];
 		Move(pos, TouchInformation._types.Held);
 		GuiController.GetInstance().GlobalData.TouchEvents.Held(CurrentTouch);
 		LeanTouch.LongTap(CurrentTouch);
@@ -896,10 +900,15 @@ public class CustomizeAnimations : MonoBehaviour
 	{
 	}
 	
-	//Moves the main camera to the position, turned to the target
+	//Moves the main camera to the position, then turns it to the target
 	public void LerpCamera(Transform pos, Transform target)
 	{
-		iTween.MoveTo(Camera.main.gameObject, iTween.Hash("position", pos.position, "time", 0.5f));
+		iTween.MoveTo(Camera.main.gameObject, iTween.Hash("position", pos.position, "time", 0.5f,
+			"oncomplete", "LookAtTarget", "oncompletetarget", gameObject, "oncompleteparams", target));
+	}
+	
+	void LookAtTarget(Transform target)
+	{
 		Camera.main.transform.LookAt(target);
 	}
 	

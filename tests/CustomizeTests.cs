@@ -17,7 +17,12 @@ public class CustomizeTests
 	public void TapsSwitchCategoryDotsAndCameraAndBackLoadsFrontend()
 	{
 		Customize c = Start();
-		Host.Do(c, "tap@350,240");
+		Input.Press(350, 240);
+		Engine.Frame();
+		Input.Release();
+		Assert.NotEqual(c.CameraTargets[3].position, Camera.main.transform.lookingAt);
+		Engine.Run(1);
+		Assert.Equal(c.CameraTargets[3].position, Camera.main.transform.lookingAt);
 		Assert.True(Menus[3].activeSelf);
 		Assert.False(Menus[0].activeSelf);
 		Assert.Equal(3 * -103 + 362, c.Dots.transform.localPosition.y);
@@ -37,8 +42,9 @@ public class CustomizeTests
 	[InlineData(6, 40, 0)]
 	[InlineData(6, -40, 5)]
 	[InlineData(5, 40, 6)]
-	[InlineData(3, 40, 2)]
-	[InlineData(3, -40, 4)]
+	[InlineData(3, 40, 4)]
+	[InlineData(3, -40, 2)]
+	[InlineData(7, 40, 0)]
 	public void DragOfMoreThan30PxStepsTheCategoryWithTheCodesWrap(int from, int dx, int to)
 	{
 		Customize c = Start();
@@ -46,6 +52,16 @@ public class CustomizeTests
 		Host.Do(c, "drag@" + x + ",240," + (x + dx) + ",240");
 		Assert.Equal(to, c.SelectedIndex);
 		Assert.True(Menus[to].activeSelf);
+	}
+
+	[Fact]
+	public void CustomizeDisabledThenEnabledTakesTouchesAgain()
+	{
+		Customize c = Start();
+		c.gameObject.SetActive(false);
+		c.gameObject.SetActive(true);
+		Host.Do(c, "tap@350,240");
+		Assert.Equal(3, c.SelectedIndex);
 	}
 
 	[Fact]
@@ -71,6 +87,22 @@ public class CustomizeTests
 		Assert.True(Menus[0].activeSelf);
 		Input.Release();
 		Engine.Frame();
+	}
+
+	[Fact]
+	public void EachFingerKeepsItsOwnTouchRecord()
+	{
+		GuiController gc = (GuiController)Host.Start("GuiController");
+		Engine.Run(1);
+		InputController input = gc.GetComponent<InputController>();
+		var released = new System.Collections.Generic.List<TouchInformation>();
+		gc.GlobalData.TouchEvents.OnRelease += t => released.Add(t);
+		void Touch(string method, int finger, float x) => typeof(InputController).GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(input, new object[] { finger, new Vector3(x, 200, 0) });
+		Touch("TouchTap", 0, 100);
+		Touch("TouchTap", 1, 300);
+		Touch("TouchRelease", 0, 110);
+		Assert.Equal(0, released[0].TouchNumber);
+		Assert.Equal(100, released[0].origPos.x);
 	}
 
 	[Theory]

@@ -24,16 +24,20 @@ public class GameplayTests
 		PackedSprite sprite = s.GetComponent<PackedSprite>();
 		Transform slider = s.transform.Find("slider");
 		Assert.Null(sprite.Animation);
-		Host.Do(s, "Play");
+		s.gameObject.SendMessage("Play");
+		Engine.Run(0.3f);
 		Assert.Equal("tapState", sprite.Animation);
 		Assert.Equal("slider", Part(s, "slider").Animation);
-		Assert.Equal(slider.GetChild(1).localPosition, slider.position);
 		Host.Do(s, "Tap");
 		Assert.Equal(1, Find<BeatManager>("beatManager").beatsCompleted);
 		Assert.Equal(1, Find<ComboManager>("comboManager").comboCount);
 		Assert.False(beat);
 		Assert.Equal(slider.GetChild(0).localPosition, slider.position);
-		Host.Do(s, "beat@left,first");
+		// A beat that is not tapped completes when its slide reaches the button.
+		beat = Host.Beat(EDIRECTION.left, true);
+		Engine.Run(1.5f);
+		Assert.False(beat);
+		Assert.Equal(2, Find<BeatManager>("beatManager").beatsCompleted);
 		CountUp counter = GameObject.Find("GUIObject").GetComponentInChildren<CountUp>();
 		Assert.Equal(1, counter.target);
 		Assert.Same(s.gameObject, counter.tButton);
@@ -65,15 +69,33 @@ public class GameplayTests
 		Host.Do(s, "rightButton.Play");
 		TapButton right = Find<TapButton>("rightButton");
 		BeatObject r = Host.Beat(EDIRECTION.right, false);
-		Engine.Run(1);
+		Engine.Run(0.1f);
 		Assert.Equal("tapState", right.GetComponent<PackedSprite>().Animation);
 		Assert.Null(s.GetComponent<PackedSprite>().Animation);
 		BeatObject l = Host.Beat(EDIRECTION.left, false);
-		Engine.Run(1);
+		Engine.Run(0.1f);
 		Assert.Equal("tapState", s.GetComponent<PackedSprite>().Animation);
-		Host.Do(s, "rightButton.Tap");
+		right.gameObject.SendMessage("Tap");
+		Engine.Run(0.3f);
 		Assert.False(r);
 		Assert.True(l);
+	}
+
+	[Fact]
+	public void TapWithTheNextBeatQueuedCompletesTheTappedBeat()
+	{
+		MonoBehaviour s = Host.Start("TapButton");
+		Engine.Run(1);
+		Host.Do(s, "Play");
+		BeatObject tapped = Host.Beat(EDIRECTION.left, false);
+		Engine.Run(0.1f);
+		BeatObject next = Host.Beat(EDIRECTION.left, false);
+		Engine.Run(0.1f);
+		s.gameObject.SendMessage("Tap");
+		Engine.Run(0.3f);
+		Assert.False(tapped);
+		Assert.True(next);
+		Assert.Equal(1, Find<BeatManager>("beatManager").beatsCompleted);
 	}
 
 	[Fact]

@@ -10,7 +10,9 @@ public class LanguageTests
 	{
 		Interface.isWorldTour = false;
 		SelectLanguage s = (SelectLanguage)Host.Start("SelectLanguage", "YRatio=30", "OffsetY=10", "Language=1");
+		s.transform.position = new Vector3(100, 0, 50);
 		Engine.Run(1);
+		Assert.Equal(new Vector3(0, -70, 0), s.Handle.localPosition);
 		Assert.Equal(new[] { "Flag_English", "Flag_French" }, s.Handle.GetComponentsInChildren<PackedSprite>().Select(p => p.Sprite));
 		Assert.Equal(1, s.SelectedIndex);
 		Assert.Equal(0, s.startGame.transform.localPosition.y);

@@ -114,6 +114,8 @@ public class LevelTests
 		Assert.All(texts, t => Assert.Equal("", t.text));
 		Host.Do(n, "Show:Level001_1");
 		Assert.False(n.GetComponent<PackedSprite>().hidden);
+		Assert.False(n.gameModes.hidden);
+		Assert.Equal(new[] { "Carnival Warm-Up", "samba de janeiro", "1:35" }, new[] { n.levelName.text, n.songTitle.text, n.durationL.text });
 		Assert.Equal(new[] { 10 }, n.gameModes.Frames);
 		Host.Do(n, "Show:Level002_1");
 		Assert.Equal(new[] { 3 }, n.gameModes.Frames);

@@ -46,6 +46,7 @@ public class OptionsTests
 	public void EachSubScreenReplacesTheLastOne()
 	{
 		Options options = (Options)Host.Start("Options");
+		options.transform.position = new Vector3(100, 50, 0);
 		Engine.Run(1);
 		GameObject last = null;
 		foreach (string[] tap in new[]
@@ -62,6 +63,7 @@ public class OptionsTests
 			Assert.True(current != null, tap[0]);
 			Assert.Equal(tap[1], current.name);
 			Assert.Same(options.transform, current.transform.parent);
+			Assert.Equal(Vector3.zero, current.transform.position);
 			if (last != null)
 				Assert.True(last == null, tap[0] + " left the last screen alive");
 			Assert.NotSame(last, current);

@@ -116,7 +116,7 @@ public class TapButton : MonoBehaviour
     void SlideTowardsButton() {
         float f = Random.Range(0.6f, 0.9f);
         iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(1).localPosition, "time", f, "easetype", iTween.EaseType.linear, "oncomplete",
-            "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", nextBeat));
+            "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tapBeat));
     }
 
     void Update() {
@@ -191,19 +191,20 @@ public class TapButton : MonoBehaviour
             df = tapBeat.duration;
         }
 
+        BeatObject tappedBeat = tapBeat;
         StartCoroutine(ShowButtonWhenReady());
 
 
-        if (gameManager.tutorial && tapBeat.firstInContainer && tapBeat.step== 0 && key == 0)
+        if (gameManager.tutorial && tappedBeat.firstInContainer && tappedBeat.step== 0 && key == 0)
         {
             return;
         }
 
-        if (tapBeat.isQuickTap) {
+        if (tappedBeat.isQuickTap) {
             SlideUp();
         }
         else {
-            if (tapBeat && tapBeat.directionToGo == EDIRECTION.left)
+            if (tappedBeat && tappedBeat.directionToGo == EDIRECTION.left)
             {
                 if (df >= 0.3f) {
                     f = Random.Range(-0.04f, 0.04f);
@@ -212,11 +213,11 @@ public class TapButton : MonoBehaviour
 
                     iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(1).localPosition, "time", df, "easeType", "linear"));
                     iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(2).localPosition, "time", f, "easetype", iTween.EaseType.easeOutSine,
-                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tapBeat, "delay", df));
+                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tappedBeat, "delay", df));
                 } else {
                     sliderSprite.color = Color.white;
                     iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(1).localPosition, "time", df, "easetype", iTween.EaseType.easeOutSine,
-                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tapBeat));
+                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tappedBeat));
                 }
             }
             else
@@ -226,11 +227,11 @@ public class TapButton : MonoBehaviour
                     f = Random.Range(-0.02f, 0.02f);    
                     iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(0).localPosition, "time", df, "easeType", "linear"));
                     iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(1).localPosition, "time", f, "easetype", iTween.EaseType.easeOutSine,
-                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tapBeat, "delay", df));
+                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tappedBeat, "delay", df));
                 } else {            
                     sliderSprite.color = Color.white;
                     iTween.MoveTo(slider, iTween.Hash("position", slider.transform.GetChild(1).localPosition, "time", df, "easetype", iTween.EaseType.easeOutSine,
-                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tapBeat));
+                        "oncomplete", "CompletedSlide", "oncompletetarget", gameObject, "oncompleteparams", tappedBeat));
                 }
                 
                 

@@ -67,6 +67,10 @@ public class Level
 		return stage;
 	}
 	
+	public Song GetSong(){
+		return song;
+	}
+	
 	//Hands the level to the game, with playing the track through as its objective
 	public void Play(){
 		Interface.selectedLevel = this;

@@ -48,6 +48,12 @@ public class NextLevelInfo : MonoBehaviour {
 		//levelText, songText and durationText are presumed to always show when background shows.
 		//further hiding is done by not hiding the parent PackedSprite background
 		
+		gameModes.hidden = false;
+		levelName.text = nextLevel.Title;
+		songTitle.text = nextLevel.Name;
+		int duration = nextLevel.GetSong().GetDuration();
+		durationL.text = string.Format("{0}:{1:00}", duration / 60, duration % 60);
+		
 		switch (nextLevel.GetGameMode()){
 		case EGAMEMODES.Rotate://frame 2
 			gameModes.SetFrames(new int[] { 1 } ); break;

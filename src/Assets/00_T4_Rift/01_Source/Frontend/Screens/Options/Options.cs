@@ -97,7 +97,7 @@ public class Options : MonoBehaviour
     {
         if (!Exiting)
         {
-            Vector3 OldPos = CurrentScreen != null ? CurrentScreen.transform.localPosition : _prefab.transform.position;
+            Vector3 OldPos = CurrentScreen != null ? CurrentScreen.transform.position : _prefab.transform.position;
             if (CurrentScreen != null)
                 Destroy(CurrentScreen);
             CurrentScreen = GameObject.Instantiate(_prefab, OldPos, _prefab.transform.rotation) as GameObject;

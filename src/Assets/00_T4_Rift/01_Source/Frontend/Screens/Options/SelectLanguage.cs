@@ -215,7 +215,7 @@ public class SelectLanguage : MonoBehaviour
     {
         ShowArrows();
 
-        Vector3 Pos = Handle.transform.position;
+        Vector3 Pos = Handle.transform.localPosition;
 
         CurrentY += (WantY - CurrentY) / 5;
 
