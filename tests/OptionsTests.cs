@@ -18,7 +18,7 @@ public class OptionsTests
 		Assert.Same(options.transform, options.CurrentScreen.transform.parent);
 	}
 
-	// Job 1: the menu's labels, in English and in the second language.
+	// The menu's labels, in English and in the second language.
 	[Theory]
 	[InlineData(0, "Audio", "Credits", "Language", "Leaderboards", "Achievements")]
 	[InlineData(1, "Son", "Crédits", "Langue", "Classements", "Succès")]
@@ -41,7 +41,7 @@ public class OptionsTests
 		}
 	}
 
-	// Job 1: each tap instances its prefab as the current screen and the last one goes.
+	// Each tap instances its prefab as the current screen and the last one goes.
 	[Fact]
 	public void EachSubScreenReplacesTheLastOne()
 	{
@@ -74,7 +74,7 @@ public class OptionsTests
 		Assert.True(Object.FindObjectOfType<OptionsCredits>() == null);
 	}
 
-	// Job 1: Tour starts the world tour on the Location screen; the menu then takes no other screen.
+	// Tour starts the world tour on the Location screen; the menu then takes no other screen.
 	[Fact]
 	public void TapTourStartsTheWorldTour()
 	{
@@ -90,7 +90,7 @@ public class OptionsTests
 		Interface.isWorldTour = false;
 	}
 
-	// Job 1: Back loads the main menu.
+	// Back loads the main menu.
 	[Fact]
 	public void TapBackLoadsTheMainMenu()
 	{
@@ -100,7 +100,7 @@ public class OptionsTests
 		Assert.Equal(new[] { "MainMenu" }, Application.loadedLevels);
 	}
 
-	// Job 1: the Game Center views are asked of its stand-in.
+	// The Game Center views are asked of its stand-in.
 	[Fact]
 	public void GameCenterViewsAreAsked()
 	{
@@ -114,7 +114,7 @@ public class OptionsTests
 		Assert.Equal(1f, Time.timeScale);
 	}
 
-	// Job 2: reset, unlock, currency and hype cheats.
+	// Reset, unlock, currency and hype cheats.
 	[Fact]
 	public void CheatsResetUnlockPayAndHype()
 	{
@@ -145,7 +145,7 @@ public class OptionsTests
 		Assert.DoesNotContain(Debug.messages, m => m.StartsWith("Exception") || m.StartsWith("Error"));
 	}
 
-	// Job 2: Quit fails and Score completes the active objectives; with none active nothing breaks.
+	// Quit fails and Score completes the active objectives; with none active nothing breaks.
 	[Fact]
 	public void CheatsFailOrCompleteTheActiveObjectives()
 	{
@@ -172,7 +172,7 @@ public class OptionsTests
 		ControllerManager.GetControllerManager().ActiveGroup = null;
 	}
 
-	// Job 3: the credits text is laid out, scrolls from StartY to EndY over 60 s, and Close fades and goes.
+	// The credits text is laid out, scrolls from StartY to EndY over 60 s, and Close fades and goes.
 	[Fact]
 	public void CreditsScrollAndClose()
 	{
@@ -199,7 +199,7 @@ public class OptionsTests
 		Assert.Equal(1f, fade.color.a);
 	}
 
-	// Job 4: the saved volumes are applied.
+	// The saved volumes are applied.
 	[Fact]
 	public void AudioScreenAppliesTheSavedVolumes()
 	{
@@ -215,7 +215,7 @@ public class OptionsTests
 		Assert.True(slider == null);
 	}
 
-	// Job 5: the slider starts at the saved quality and the label names its position.
+	// The slider starts at the saved quality and the label names its position.
 	[Theory]
 	[InlineData(0, 0, "Low", "High")]
 	[InlineData(3, 1, "Très haute", "Haute")]
@@ -233,7 +233,7 @@ public class OptionsTests
 		Assert.True(screen == null);
 	}
 
-	// Rule: SaveGame's defaults, and a reset brings them back.
+	// SaveGame's defaults, and a reset brings them back.
 	[Fact]
 	public void SaveGameDefaultsAndReset()
 	{
@@ -256,7 +256,7 @@ public class OptionsTests
 		Assert.Equal(0, PlayerPrefs.GetInt("Currency"));
 	}
 
-	// Rule: LoadLevel fades on at once and loads nothing before 0.5 s; additive loads keep the scene's name.
+	// LoadLevel fades on at once and loads nothing before 0.5 s; additive loads keep the scene's name.
 	[Fact]
 	public void LoadLevelFadesThenLoadsAfterHalfASecond()
 	{
