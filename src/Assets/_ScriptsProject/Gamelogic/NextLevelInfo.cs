@@ -20,12 +20,12 @@ public class NextLevelInfo : MonoBehaviour {
 		
 		Level l = levelManager.GetLevel(0);
 		
-		TextMesh text = (TextMesh) this.GetComponentInChildren<TextMesh>();
+		TextMesh text = this.GetComponentInChildren<TextMesh>();
 		text.text = "Level "+l.GetNumber();
 	}
 	
 	public void Hide () {
-		PackedSprite background = (PackedSprite) this.GetComponent<PackedSprite>();
+		PackedSprite background = this.GetComponent<PackedSprite>();
 		background.hidden = true;
 		
 		//levelText, songText and durationText are presumed to always show when background shows.
@@ -43,7 +43,7 @@ public class NextLevelInfo : MonoBehaviour {
 	//Show is being used only for showing actual level change, info of upcoming level 
 	public void Show  (Level nextLevel) {
 		//background is only the pink background
-		PackedSprite background = (PackedSprite) this.GetComponent<PackedSprite>();
+		PackedSprite background = this.GetComponent<PackedSprite>();
 		background.hidden = false;
 		//levelText, songText and durationText are presumed to always show when background shows.
 		//further hiding is done by not hiding the parent PackedSprite background

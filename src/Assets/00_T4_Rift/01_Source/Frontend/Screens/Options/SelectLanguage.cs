@@ -75,7 +75,7 @@ public class SelectLanguage : MonoBehaviour
                 Images[i] = PackedSpriter.GetSprite(null, "Languages", image);
 
                 Images[i].transform.parent = Handle;
-                Images[i].transform.localPosition = new Vector3(0, ((float)YRatio * 2f * i) + OffsetY, 0);
+                Images[i].transform.localPosition = new Vector3(0, (YRatio * 2f * i) + OffsetY, 0);
             }
         }
 
