@@ -41,8 +41,7 @@ public class CharacterManager : MonoBehaviour {
 		fromaggio = new Character("Fromaggio", "Fromaggio_char", new Texture[]{LoadTexture("fromaggio_head_1038_0231"), LoadTexture("fromaggio_arms_5877_1898"),LoadTexture("fromaggio_hips_tanktop_3661_8204"), LoadTexture("fromaggio_hips_shorts_5_3779"), LoadTexture("fromaggio_legs_8_8024_5599")});
 		fromaggio.currentArt = ECHARACTERART.ALT;
 		
-		Character[] allChars = new Character[]{ronaldo, bakemono,ladyDye,junior, sonny ,elLobo, catioGuillory, fromaggio};
-		this.characters = (Character[])allChars.Clone();
+		this.characters = new Character[]{ronaldo, bakemono,ladyDye,junior, sonny ,elLobo, catioGuillory, fromaggio};
 }
 	
 	void Update(){
@@ -53,8 +52,6 @@ public class CharacterManager : MonoBehaviour {
 	 * loads a texture file from the character library
 	 */
 	private Texture LoadTexture(string fileName){
-		Texture2D tex = new Texture2D(256,256);
-		tex = (Texture2D)UnityEngine.Resources.Load("Characters/" + "Premade/" + fileName);
-		return tex;
+		return (Texture2D)UnityEngine.Resources.Load("Characters/" + "Premade/" + fileName);
 	}	
 }
