@@ -30,8 +30,8 @@ public class Customize: MonoBehaviour {
 		GC.GlobalData.TouchEvents.OnHeld += TouchHeld;
 		GC.GlobalData.TouchEvents.OnRelease += TouchRelease;
 		
-		XRatio = 50 * (Screen.width / 800F);
-		YRatio = 50 * (Screen.height / 480F);
+		XRatio = 50 * (Screen.width / GuiUtils.GetIdealX());
+		YRatio = 50 * (Screen.height / GuiUtils.GetIdealY());
 		ItemsOffX = Items[1].transform.localPosition.x;
 		
 		ChangeCatagory (SelectedIndex);
