@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class OffsetFromCamera : MonoBehaviour
+{
+	
+	void Start()
+	{
+	
+	}
+	
+	void LateUpdate()
+	{
+	}
+
+}
